@@ -80,6 +80,12 @@ internal sealed partial class _SmallBasicProgram
     private static Microsoft.SmallBasic.Library.Primitive startblockfound;
     private static Microsoft.SmallBasic.Library.Primitive startblock;
     private static Microsoft.SmallBasic.Library.Primitive startareaplaced;
+    [System.STAThread]
+    static void Main()
+    {
+        _Main();
+    }
+
     /// <summary>
     /// Entry point. It opens the start screen and the editor windows, then holds the user in two
     /// prompts until both playfield sizes are valid, and only then builds the playfield.
