@@ -790,15 +790,15 @@ internal sealed partial class _SmallBasicProgram {
                                     rowstring = Microsoft.SmallBasic.Library.File.ReadLine(filepath, i);
                                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)708d);
                                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)709d);
-                                    // Rows are numbered again from 1 in the order they are read.
-                                    // Because empty rows were skipped when saving, a level saved
-                                    // with rows 1, 2 and 5 loads as rows 1, 2 and 3.
-                                    leveldatarow += (Microsoft.SmallBasic.Library.Primitive)1d;
+                                    // The row number is read from the line itself, like the level
+                                    // number above, so rows skipped as empty when saving stay
+                                    // empty: a level saved with rows 1, 2 and 5 loads as rows 1, 2 and 5.
+                                    leveldatarow = LitDev.LDText.Split(rowstring, (Microsoft.SmallBasic.Library.Primitive)"][");
+                                    leveldatarow = LitDev.LDText.Split(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(leveldatarow, (Microsoft.SmallBasic.Library.Primitive)2d), (Microsoft.SmallBasic.Library.Primitive)"]");
+                                    leveldatarow = Microsoft.SmallBasic.Library.Primitive.GetArrayValue(leveldatarow, (Microsoft.SmallBasic.Library.Primitive)1d);
                                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)710d);
                                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)711d);
-                                    // The prefix is removed only when it matches the renumbered
-                                    // row index exactly. If saved row 5 is read as leveldatarow 3,
-                                    // "LevelData[n][5] = " does not match and stays in the text.
+                                    // The prefix "LevelData[n][row] = " is removed from the line.
                                     leveldata = Microsoft.SmallBasic.Library.Primitive.SetArrayValue(Microsoft.SmallBasic.Library.Primitive.SetArrayValue(LitDev.LDText.Replace(rowstring, (Microsoft.SmallBasic.Library.Primitive)"LevelData[" + levelnr + (Microsoft.SmallBasic.Library.Primitive)"][" + leveldatarow + (Microsoft.SmallBasic.Library.Primitive)"] = ", (Microsoft.SmallBasic.Library.Primitive)""), Microsoft.SmallBasic.Library.Primitive.GetArrayValue(leveldata, levelnr), leveldatarow), leveldata, levelnr);
                                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)712d);
                                     // This removes the double quotes that were written around the
@@ -981,7 +981,7 @@ internal sealed partial class _SmallBasicProgram {
                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)793d);
                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)794d);
                     // The level before the deleted one is selected. When level 1 is deleted, this
-                    // index is 0, and currentlevel falls back to 1 further down.
+                    // index is 0, and currentlevel falls back to 1 further down, where it is selected.
                     LitDev.LDControls.ComboBoxSelect(levelnrbox, levelnr - (Microsoft.SmallBasic.Library.Primitive)1d);
                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)795d);
                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)796d);
@@ -1044,6 +1044,7 @@ internal sealed partial class _SmallBasicProgram {
                         currentlevel = (Microsoft.SmallBasic.Library.Primitive)1d;
                         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)819d);
                     }
+                    LitDev.LDControls.ComboBoxSelect(levelnrbox, currentlevel);
                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)820d);
                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)821d);
                     loadleveldatafromarray();
@@ -1064,6 +1065,8 @@ internal sealed partial class _SmallBasicProgram {
                 performinglevelaction = (Microsoft.SmallBasic.Library.Primitive)1d;
                 SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)830d);
                 SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)831d);
+                // The cells on screen are stored first, so strokes made just before the move go with it.
+                saveleveldatatoarray();
                 levelnr = LitDev.LDControls.ComboBoxGetSelected(levelnrbox);
                 SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)832d);
                 // Level 1 has no level above it. For other levels the rows are swapped with
@@ -1146,6 +1149,7 @@ internal sealed partial class _SmallBasicProgram {
                 performinglevelaction = (Microsoft.SmallBasic.Library.Primitive)1d;
                 SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)868d);
                 SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)869d);
+                saveleveldatatoarray();
                 levelnr = LitDev.LDControls.ComboBoxGetSelected(levelnrbox);
                 SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)870d);
                 // The last level has no level below it. The swap uses levelnr+1 as the partner
