@@ -255,6 +255,14 @@ namespace LevelEditor.Tests
                 return Enumerable.Range(0, width * height).Count(i => shot.GetPixel(i % width, i / width).ToArgb() != window.BackColor.ToArgb());
         });
 
+        /// <summary>The colour that a window shows at that place, as #RRGGBB.</summary>
+        public string Pixel(string title, int x, int y) => On(() =>
+        {
+            Window(title).Update();
+            using (Bitmap shot = Shot(Window(title), new Rectangle(x, y, 1, 1)))
+                return ColorTranslator.ToHtml(Color.FromArgb(shot.GetPixel(0, 0).ToArgb() & 0xFFFFFF));
+        });
+
         static Bitmap Shot(Form window, Rectangle area)
         {
             var shot = new Bitmap(area.Width, area.Height);
