@@ -220,7 +220,11 @@ namespace Microsoft.SmallBasic.Library
         public static Primitive FontSize { get => Current.FontSize; set => Current.FontSize = (float)value.Number; }
         public static Primitive FontBold { get => Current.FontBold; set => Current.FontBold = Primitive.ConvertToBoolean(value); }
 
-        public static void Show() { Current.Show(); Application.DoEvents(); }
+        public static void Show()
+        {
+            Current.Show();
+            Current.Update();
+        }
         public static void Hide() => Current.Hide();
 
         public static void DrawText(Primitive x, Primitive y, Primitive text) => DrawBoundText(x, y, 0, text);
@@ -292,7 +296,11 @@ namespace Microsoft.SmallBasic.Library
 
         public static void SetText(Primitive name, Primitive text)
         {
-            if (Host.Find(name, out _) is Control control) control.Text = text.Text;
+            if (Host.Find(name, out _) is Control control)
+            {
+                control.Text = text.Text;
+                control.Update();
+            }
         }
     }
 

@@ -75,6 +75,16 @@ namespace LevelEditor.Tests
             Ui.Answer(text);
         }
 
+        /// <summary>Clicks Save or Load and answers the file dialog with that path.</summary>
+        public void ChooseFile(string button, string path)
+        {
+            Ui.Click(button);
+            string types = null;
+            Wait(() => (types = Ui.FileDialog()) != null, "the file dialog");
+            Assert.Contains("Levelfiles|All Files", types);
+            Ui.ChooseFile(path);
+        }
+
         /// <summary>Reads the message of the dialog that must come, and presses its OK.</summary>
         public void Confirm(string message)
         {
@@ -193,11 +203,12 @@ namespace LevelEditor.Tests
         /// <summary>Presses a button of the open dialog.</summary>
         public void Press(string caption) => Do(() => All(Modal()).OfType<Button>().First(b => b.Text == caption).PerformClick());
 
-        /// <summary>Is a file dialog open; its title bar names it Save or Open.</summary>
+        /// <summary>The open file dialog's file types; null when there is none.</summary>
         public string FileDialog() => On(() =>
         {
             Form dialog = Modal();
-            return dialog != null && All(dialog).OfType<ComboBox>().Any() ? dialog.Text : null;
+            if (dialog == null || !All(dialog).OfType<ComboBox>().Any()) return null;
+            return string.Join("|", All(dialog).OfType<ComboBox>().SelectMany(c => c.Items.Cast<object>()).Select(i => i.ToString()));
         });
 
         /// <summary>Types the file's name into the file dialog and presses Save or Open (or Cancel when null).</summary>
@@ -232,7 +243,7 @@ namespace LevelEditor.Tests
         public bool IsShown(string title) => On(() => Shown().Any(f => f.Text == title));
 
         /// <summary>What a window shows in its controls: labels, buttons and text boxes, one a line.</summary>
-        public string Texts(string title) => On(() => string.Join("\n", All(Window(title)).Where(c => c.Visible).Select(c => c.Text)));
+        public string Texts(string title) => On(() => string.Join("\n", All(Window(title)).Select(c => c.Text)));
 
         public string RichText(string title) => On(() => All(Window(title)).OfType<RichTextBox>().Single().Rtf);
 
