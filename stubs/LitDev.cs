@@ -280,11 +280,7 @@ namespace LitDev
             if (!id.IsNumber) return;
             try
             {
-                using (Process process = Process.GetProcessById((int)id.Number))
-                {
-                    process.Kill();
-                    process.WaitForExit(5000);
-                }
+                using (Process process = Process.GetProcessById((int)id.Number)) process.Kill();
             }
             catch (Exception) { }
         }

@@ -137,25 +137,24 @@ namespace Microsoft.SmallBasic.Library
             return n >= 1 && n <= lines.Length ? lines[n - 1] : "";
         }
 
-        public static Primitive WriteLine(Primitive path, Primitive line, Primitive text)
+        public static Primitive WriteLine(Primitive path, Primitive line, Primitive text) => Try(() =>
         {
             var lines = Lines(path).ToList();
             int n = (int)line.Number;
             if (n >= 1 && n <= lines.Count) lines[n - 1] = text.Text;
             else lines.Add(text.Text);
             System.IO.File.WriteAllLines(Host.LocalPath(path), lines);
-            return "SUCCESS";
-        }
+        });
 
-        public static Primitive WriteContents(Primitive path, Primitive contents)
-        {
-            System.IO.File.WriteAllText(Host.LocalPath(path), contents.Text);
-            return "SUCCESS";
-        }
+        public static Primitive WriteContents(Primitive path, Primitive contents) =>
+            Try(() => System.IO.File.WriteAllText(Host.LocalPath(path), contents.Text));
 
-        public static Primitive DeleteFile(Primitive path)
+        public static Primitive DeleteFile(Primitive path) => Try(() => System.IO.File.Delete(Host.LocalPath(path)));
+
+        static Primitive Try(Action action)
         {
-            System.IO.File.Delete(Host.LocalPath(path));
+            try { action(); }
+            catch (Exception e) when (e is System.IO.IOException || e is UnauthorizedAccessException) { return "FAILED"; }
             return "SUCCESS";
         }
     }

@@ -107,7 +107,7 @@ namespace LevelEditor.Tests
         public void Press(int x, int y, int button = 1)
         {
             int[] at = Ui.CellOnScreen(x, y);
-            Xdotool("mousemove", "--sync", at[0].ToString(), at[1].ToString(), "click", button.ToString());
+            Xdotool("mousemove", at[0].ToString(), at[1].ToString(), "click", button.ToString());
             Thread.Sleep(150);
         }
 
@@ -115,11 +115,11 @@ namespace LevelEditor.Tests
         public void Drag(int x1, int x2, int y)
         {
             int[] at = Ui.CellOnScreen(x1, y);
-            Xdotool("mousemove", "--sync", at[0].ToString(), at[1].ToString(), "mousedown", "1");
+            Xdotool("mousemove", at[0].ToString(), at[1].ToString(), "mousedown", "1");
             for (int x = x1 + 1; x <= x2; x++)
             {
                 at = Ui.CellOnScreen(x, y);
-                Xdotool("mousemove", "--sync", at[0].ToString(), at[1].ToString());
+                Xdotool("mousemove", at[0].ToString(), at[1].ToString());
             }
             Xdotool("mouseup", "1");
             Thread.Sleep(150);
@@ -149,7 +149,7 @@ namespace LevelEditor.Tests
         {
             if (program.IsAlive) Ui.CloseAll();
             program.Join(10000);
-            foreach (Process game in Driver.Games(GameFolder)) game.Kill();
+            foreach (int game in Driver.Games(GameFolder)) Process.GetProcessById(game).Kill();
             try { AppDomain.Unload(domain); } catch (Exception) { }
             Directory.Delete(Folder, true);
         }
@@ -314,11 +314,11 @@ namespace LevelEditor.Tests
 
         public void Close(string title) => Do(() => Window(title).Close());
 
-        /// <summary>The game processes running from that folder.</summary>
-        public static Process[] Games(string folder) => Process.GetProcesses().Where(p =>
+        /// <summary>The ids of the game processes running from that folder.</summary>
+        public static int[] Games(string folder) => Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(id => id.All(char.IsDigit)).Where(id =>
         {
-            try { return File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(Path.Combine(folder, "SB-Maze.exe")); }
+            try { return File.ReadAllText("/proc/" + id + "/cmdline").Contains(Path.Combine(folder, "SB-Maze.exe")); }
             catch (Exception) { return false; }
-        }).ToArray();
+        }).Select(int.Parse).ToArray();
     }
 }
