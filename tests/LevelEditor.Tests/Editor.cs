@@ -245,7 +245,7 @@ namespace LevelEditor.Tests
         /// <summary>What a window shows in its controls: labels, buttons and text boxes, one a line.</summary>
         public string Texts(string title) => On(() => string.Join("\n", All(Window(title)).Select(c => c.Text)));
 
-        public string RichText(string title) => On(() => All(Window(title)).OfType<RichTextBox>().Single().Rtf);
+        public string RichText(string title) => On(() => All(Window(title)).OfType<RichTextBox>().Single().Text);
 
         public bool IsReadOnly(string title) => On(() => All(Window(title)).OfType<RichTextBox>().Single().ReadOnly);
 
