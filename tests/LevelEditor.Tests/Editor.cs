@@ -164,8 +164,15 @@ namespace LevelEditor.Tests
 
         T On<T>(Func<T> read)
         {
-            Editor.Wait(() => (anchor = anchor ?? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.IsHandleCreated)) != null, "a window");
+            Editor.Wait(() => (anchor = anchor ?? Anchor()) != null, "a window");
             return (T)anchor.Invoke(read);
+        }
+
+        /// <summary>A graphics window of the program's, to reach its UI thread through.</summary>
+        static Form Anchor()
+        {
+            try { return Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.IsHandleCreated && f.GetType().Name == "Window"); }
+            catch (InvalidOperationException) { return null; }
         }
 
         /// <summary>Does it as the user would, and returns once it is done or waits in a dialog.</summary>

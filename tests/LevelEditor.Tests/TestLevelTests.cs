@@ -28,13 +28,14 @@ namespace LevelEditor.Tests
                 editor.Ui.Click("Test Level");
                 Assert.Equal(new[] { "LevelData[1][1] = \"X\"", "LevelData[2][1] = \"OO\"", "LevelData[2][2] = \"O\"" }, File.ReadAllLines(levels));
                 Assert.Equal("2", File.ReadAllText(Path.Combine(editor.GameFolder, "CustomLevelStartWith.txt")));
-                Editor.Wait(() => Driver.Games(editor.GameFolder).Length == 1, "the game");
-                int first = Driver.Games(editor.GameFolder).Single();
+                int[] games = null;
+                Editor.Wait(() => (games = Driver.Games(editor.GameFolder)).Length == 1, "the game");
+                int first = games[0];
 
                 editor.Ui.Pick(1);
                 editor.Ui.Click("Test Level");
                 Assert.Equal("1", File.ReadAllText(Path.Combine(editor.GameFolder, "CustomLevelStartWith.txt")));
-                Editor.Wait(() => Driver.Games(editor.GameFolder).Single() != first, "the first game stopped and the next one running");
+                Editor.Wait(() => (games = Driver.Games(editor.GameFolder)).Length == 1 && games[0] != first, "the first game stopped and the next one running");
 
                 File.WriteAllText(gamePath, Path.Combine(editor.Folder, "nothing-here"));
                 editor.Ui.Click("Test Level");
