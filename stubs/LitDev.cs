@@ -18,11 +18,10 @@ namespace LitDev
             return Host.Windows.Count - 1;
         }
 
-        public static Primitive CurrentID { get => Host.CurrentID; set => Host.CurrentID = (int)value.Number; }
+        public static Primitive CurrentID { set => Host.CurrentID = (int)value.Number; }
 
         public static Primitive Active
         {
-            get => Host.Windows.FindIndex(w => w.ContainsFocus);
             set
             {
                 int id = (int)value.Number;
@@ -69,9 +68,9 @@ namespace LitDev
     public static class LDUtilities
     {
         // The stand-ins show no error dialogs of their own, so these switches change nothing.
-        public static Primitive ShowErrors { get; set; }
-        public static Primitive ShowNoShapeErrors { get; set; }
-        public static Primitive ShowFileErrors { get; set; }
+        public static Primitive ShowErrors { set { } }
+        public static Primitive ShowNoShapeErrors { set { } }
+        public static Primitive ShowFileErrors { set { } }
 
         public static Primitive IsNumber(Primitive text) => text.IsNumber;
     }

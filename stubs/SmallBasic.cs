@@ -178,23 +178,12 @@ namespace Microsoft.SmallBasic.Library
     {
         static Window Current => Host.Current;
 
-        public static Primitive Width
-        {
-            get => Current.ClientSize.Width;
-            set => Current.ClientSize = new Size((int)value.Number, Current.ClientSize.Height);
-        }
-
-        public static Primitive Height
-        {
-            get => Current.ClientSize.Height;
-            set => Current.ClientSize = new Size(Current.ClientSize.Width, (int)value.Number);
-        }
-
-        public static Primitive Title { get => Current.Text; set => Current.Text = value.Text; }
+        public static Primitive Width { set => Current.ClientSize = new Size((int)value.Number, Current.ClientSize.Height); }
+        public static Primitive Height { set => Current.ClientSize = new Size(Current.ClientSize.Width, (int)value.Number); }
+        public static Primitive Title { set => Current.Text = value.Text; }
 
         public static Primitive CanResize
         {
-            get => Current.FormBorderStyle == FormBorderStyle.Sizable;
             set
             {
                 if (Current.FormBorderStyle == FormBorderStyle.None) return;
@@ -208,16 +197,19 @@ namespace Microsoft.SmallBasic.Library
 
         public static Primitive BackgroundColor
         {
-            get => Host.ColorText(Current.BackColor);
-            set { Current.BackColor = Host.ColorOf(value); Current.Invalidate(); }
+            set
+            {
+                Current.BackColor = Host.ColorOf(value);
+                Current.Invalidate();
+            }
         }
 
-        public static Primitive PenColor { get => Current.PenColor; set => Current.PenColor = value.Text; }
-        public static Primitive PenWidth { get => Current.PenWidth; set => Current.PenWidth = (float)value.Number; }
-        public static Primitive BrushColor { get => Current.BrushColor; set => Current.BrushColor = value.Text; }
-        public static Primitive FontName { get => Current.FontName; set => Current.FontName = value.Text; }
-        public static Primitive FontSize { get => Current.FontSize; set => Current.FontSize = (float)value.Number; }
-        public static Primitive FontBold { get => Current.FontBold; set => Current.FontBold = Primitive.ConvertToBoolean(value); }
+        public static Primitive PenColor { set => Current.PenColor = value.Text; }
+        public static Primitive PenWidth { set => Current.PenWidth = (float)value.Number; }
+        public static Primitive BrushColor { set => Current.BrushColor = value.Text; }
+        public static Primitive FontName { set => Current.FontName = value.Text; }
+        public static Primitive FontSize { set => Current.FontSize = (float)value.Number; }
+        public static Primitive FontBold { set => Current.FontBold = Primitive.ConvertToBoolean(value); }
 
         public static void Show()
         {
