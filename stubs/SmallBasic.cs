@@ -83,6 +83,7 @@ namespace Microsoft.SmallBasic.Library
                 }
                 else part.Append(c);
             }
+            if (key != null) entries.Add(new KeyValuePair<string, string>(key, part.ToString()));
             return entries;
         }
 
