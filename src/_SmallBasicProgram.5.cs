@@ -1047,6 +1047,9 @@ internal sealed partial class _SmallBasicProgram {
                     LitDev.LDControls.ComboBoxSelect(levelnrbox, currentlevel);
                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)820d);
                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)821d);
+                    // The screen is cleared before the level now in this place is drawn, so that
+                    // no blocks of the deleted level remain.
+                    deleteall();
                     loadleveldatafromarray();
                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)822d);
                 }

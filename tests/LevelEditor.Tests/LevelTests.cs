@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 namespace LevelEditor.Tests
@@ -53,6 +54,13 @@ namespace LevelEditor.Tests
                 editor.ExpectCells("..S....");
                 editor.Ui.Pick(1);
                 editor.ExpectCells("..._...");
+
+                string file = Path.Combine(editor.Folder, "del.lev");
+                File.WriteAllLines(file, new[] { "LevelData[1][1] = \"XXXX\"", "LevelData[1][2] = \"S\"", "LevelData[2][1] = \"X\"", "LevelData[2][2] = \"S\"" });
+                editor.ChooseFile("Load", file);
+                Editor.Wait(() => editor.Ui.Cells(7, 1)[0] == "XXXX...", "the loaded level 1");
+                editor.Ui.Click("-");
+                editor.ExpectCells("X......", "S......");
             }
         }
 
