@@ -40,16 +40,17 @@ namespace FC
                 Text = title.Text, FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false,
                 ShowInTaskbar = false, StartPosition = FormStartPosition.CenterScreen, TopMost = true
             };
-            var label = new Label { Text = text.Text, Location = new Point(12, 12), MaximumSize = new Size(400, 0), AutoSize = true };
+            // Measured with word breaks at 400 wide, so that a long message wraps onto as many lines as it needs.
+            var label = new Label { Text = text.Text, Location = new Point(12, 12), Size = TextRenderer.MeasureText(text.Text, Control.DefaultFont, new Size(400, 0), TextFormatFlags.WordBreak) };
             dialog.Controls.Add(label);
-            int top = 24 + label.PreferredHeight;
+            int top = 24 + label.Height;
             if (input != null)
             {
                 input.Top = top;
                 dialog.Controls.Add(input);
                 top = input.Bottom + 12;
             }
-            int width = Math.Max(320, label.PreferredWidth + 24);
+            int width = Math.Max(320, label.Width + 24);
             for (int i = 0; i < buttons.Length; i++)
             {
                 var button = new Button { Text = buttons[i], Size = new Size(80, 26), Location = new Point(width - 92 * (buttons.Length - i), top) };
