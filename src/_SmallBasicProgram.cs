@@ -431,9 +431,8 @@ internal sealed partial class _SmallBasicProgram
         // start-up.
         starttext = Microsoft.SmallBasic.Library.Shapes.AddText((Microsoft.SmallBasic.Library.Primitive)"Program is starting...");
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)101d);
-        // The status line is moved to y=220, which is the height of the window itself, so it may
-        // fall outside the visible area.
-        Microsoft.SmallBasic.Library.Shapes.Move(starttext, (Microsoft.SmallBasic.Library.Primitive)10d, (Microsoft.SmallBasic.Library.Primitive)220d);
+        // The status line is moved to y=195, near the foot of the 220-pixel-high window.
+        Microsoft.SmallBasic.Library.Shapes.Move(starttext, (Microsoft.SmallBasic.Library.Primitive)10d, (Microsoft.SmallBasic.Library.Primitive)195d);
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)102d);
         // The brush colour is set to #0080FF after the splash is drawn. Later drawing that does
         // not set its own BrushColor will use this colour.
