@@ -611,17 +611,15 @@ internal sealed partial class _SmallBasicProgram {
                             SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)637d);
                             y = (Microsoft.SmallBasic.Library.Primitive)1d;
                             while (true) {
-                                // This clears the grid in leveldata using the old levelcount. Here
-                                // x stands for the level index and y for the row, and the loop
-                                // runs over playfieldheight*levelcount rows. This covers more rows
-                                // than one level has.
-                                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y <= playfieldheight * levelcount)) {
+                                // This clears every row of each level up to the old levelcount.
+                                // Here x stands for the level index and y for the row.
+                                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y <= playfieldheight)) {
                                     break;
                                 }
                                 SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)638d);
                                 x = (Microsoft.SmallBasic.Library.Primitive)1d;
                                 while (true) {
-                                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(x <= playfieldwidth)) {
+                                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(x <= levelcount)) {
                                         break;
                                     }
                                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)639d);
