@@ -73,7 +73,7 @@ internal sealed partial class _SmallBasicProgram {
         }
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)408d);
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)409d);
-        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Controls.LastClickedButton == newbtn)) {
+        if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Primitive.op_And(Microsoft.SmallBasic.Library.Controls.LastClickedButton == newbtn, performinglevelaction != (Microsoft.SmallBasic.Library.Primitive)1d))) {
             SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)410d);
             // New resets the editor to one empty level called "Unnamed", which Quick Save treats
             // as having no file.
@@ -438,12 +438,10 @@ internal sealed partial class _SmallBasicProgram {
                 SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)556d);
                 performinglevelaction = (Microsoft.SmallBasic.Library.Primitive)0d;
                 SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)557d);
+                SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)558d);
+                hidesaveloadprogressbar();
+                SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)559d);
             }
-            SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)558d);
-            // This hide runs even when the save was blocked by performinglevelaction, so a click
-            // during another action hides that action's progress bar early.
-            hidesaveloadprogressbar();
-            SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)559d);
         }
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)560d);
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)561d);
@@ -557,10 +555,10 @@ internal sealed partial class _SmallBasicProgram {
                 SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)610d);
                 performinglevelaction = (Microsoft.SmallBasic.Library.Primitive)0d;
                 SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)611d);
+                SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)612d);
+                hidesaveloadprogressbar();
+                SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)613d);
             }
-            SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)612d);
-            hidesaveloadprogressbar();
-            SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)613d);
         }
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)614d);
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)615d);
@@ -827,14 +825,12 @@ internal sealed partial class _SmallBasicProgram {
                     SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)726d);
                 }
                 SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)727d);
+                SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)728d);
+                hidesaveloadprogressbar();
+                SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)729d);
+                performinglevelaction = (Microsoft.SmallBasic.Library.Primitive)0d;
+                SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)730d);
             }
-            SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)728d);
-            hidesaveloadprogressbar();
-            SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)729d);
-            // The flag is reset here and not inside the guarded branch. A click that arrives while
-            // another action is running therefore clears that action's flag.
-            performinglevelaction = (Microsoft.SmallBasic.Library.Primitive)0d;
-            SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)730d);
         }
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)731d);
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)732d);
