@@ -213,7 +213,7 @@ internal sealed partial class _SmallBasicProgram {
 	/// Builds the "Please wait..." window as window ID 4. It is 324 pixels wide, so the 315-pixel
 	/// bar at x 5 leaves a 4-pixel margin on the right.
 	/// </summary>
-	internal static void initialize_progessbarwindow()
+	internal static void initialize_progressbarwindow()
 	{
 		SBDebugger.SBDebug.Break((Primitive)297);
 		LitDev.LDWindows.Create();

@@ -120,7 +120,7 @@ internal sealed partial class _SmallBasicProgram
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)10d);
         initialize_help();
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)11d);
-        initialize_progessbarwindow();
+        initialize_progressbarwindow();
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)12d);
         SBDebugger.SBDebug.Break((Microsoft.SmallBasic.Library.Primitive)13d);
         // At start-up the colour area tool is the selected drawing tool. The other *btnselected
