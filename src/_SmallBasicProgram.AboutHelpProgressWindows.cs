@@ -1,8 +1,4 @@
-using System;
 using Microsoft.SmallBasic.Library;
-using SBDebugger;
-using LitDev;
-using SayPlus;
 
 internal sealed partial class _SmallBasicProgram {
 

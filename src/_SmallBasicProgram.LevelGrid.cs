@@ -1,5 +1,3 @@
-using Microsoft.SmallBasic.Library;
-
 internal sealed partial class _SmallBasicProgram
 {
     internal static void cmbboxchange()
